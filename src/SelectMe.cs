@@ -90,7 +90,7 @@ public class SelectMe : MonoBehaviour {
 		// Next and Prev each have their own enable flag. A click clears the flag, and ResetNext or
 		// ResetPrev sets it again after two seconds, so a new step can't start while a move is
 		// still animating.
-		NextActive = false;
+		NextActive = true;
 		PrevActive = true;
 		TempDino1 = false;
 		TempDino2 = false;
@@ -143,6 +143,7 @@ public class SelectMe : MonoBehaviour {
 				print("unlockdino");
 			}
 		}
+		InputActions();
 	}
 	private void InvokeBitcount()
 	{
@@ -163,6 +164,7 @@ public class SelectMe : MonoBehaviour {
 				CurrentnIndex++;
 				MoveDino ();
 				TempDino1 = false;
+				Selected.gameObject.SetActive(false);
 				// The two-second delays match the three-second tweens closely enough that the coin
 				// checks and button re-enable land near the end of a move.
 				Invoke ("CoinsDelay", 2);
@@ -179,6 +181,7 @@ public class SelectMe : MonoBehaviour {
 				Debug.Log("current index in prev button"+CurrentnIndex);
 				MoveDinoBack();
 				TempDino1 = false;
+				Selected.gameObject.SetActive(false);
 
 				Invoke ("CoinsDelay", 2);
 
@@ -300,11 +303,16 @@ public class SelectMe : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Runs two seconds after a step. At indexes 3 to 5 it clears the temporary flag of the
+	/// Runs two seconds after a step. It shows the Selected badge when the step has landed on a
+	/// creature (index 1 to 5). At indexes 3 to 5 it clears the temporary flag of the
 	/// creature before the current one.
 	/// </summary>
 	void CoinsDelay () {
 		Debug.Log("coins text is destroyed");
+		if(CurrentnIndex >= 1 && CurrentnIndex <= 5)
+		{
+			Selected.gameObject.SetActive(true);
+		}
 		if(CurrentnIndex == 2)
 		{
 			print("dino2"+PlayerPrefs.GetString("isDino2Lock"));

@@ -13,6 +13,14 @@ public class SelectMeTests {
 		return screen;
 	}
 
+	// Taps Next and waits until the step has landed and Next is enabled again.
+	static void Step (int times) {
+		for (int i = 0; i < times; i++) {
+			Assert.Null(Example.Tap("NextButton"));
+			Engine.Run(3.5);
+		}
+	}
+
 	[Fact]
 	public void OpeningSizesTheScreenAndShowsTheCoins () {
 		SelectMe screen = Open(1234, 1920, 1200);
@@ -28,6 +36,86 @@ public class SelectMeTests {
 		Assert.Null(Example.Tap("Back"));
 		Assert.Equal("Menu", Engine.ActiveScene);
 		Assert.Equal("Menu", PlayerPrefs.GetString("ComeFrom"));
+	}
+
+	[Fact]
+	public void NextSlidesTheCreaturesInTurn () {
+		SelectMe screen = Open(0);
+		Example.Tap("NextButton");
+		Example.Tap("NextButton");
+		Engine.Run(3.5);
+		Assert.Equal(screen.dino1pos, screen.dino1.transform.position);
+		Assert.Equal(new Vector3(12, 0, 0), screen.dino2.transform.position);
+		Step(1);
+		Assert.Equal(screen.dino2pos, screen.dino2.transform.position);
+		Assert.Equal(screen.dino1outpos, screen.dino1.transform.position);
+	}
+
+	[Fact]
+	public void PrevBringsTheLastCreatureBackFromItsStart () {
+		SelectMe screen = Open(0);
+		Step(2);
+		Assert.Null(Example.Tap("PrevButton"));
+		Assert.Equal(new Vector3(12, 0, 0), screen.dino1.transform.position);
+		Engine.Run(3.5);
+		Assert.Equal(screen.dino1pos, screen.dino1.transform.position);
+		Assert.Equal(screen.dino2outpos, screen.dino2.transform.position);
+	}
+
+	[Fact]
+	public void ContinueSelectsThroughLoading () {
+		Open(0);
+		Step(1);
+		Example.Tap("NextButton");
+		Engine.Run(2.1);
+		// Back on dino1: the badge that Continue needs shows only once the step has landed.
+		Example.Tap("PrevButton");
+		Assert.Null(Example.Tap("ContinueBtn"));
+		Assert.Equal("SelectMe", Engine.ActiveScene);
+		Engine.Run(2.1);
+		Example.Tap("ContinueBtn");
+		Assert.Equal("Loading", Engine.ActiveScene);
+		Engine.Frame();
+		Assert.Equal("LevelSelection", Engine.ActiveScene);
+		Assert.Equal("Croc1", SelectMe.SelectedCroc);
+	}
+
+	[Fact]
+	public void ContinueBuysALockedCreatureOnlyWithEnoughCoins () {
+		Open(30000);
+		Step(2);
+		Example.Tap("ContinueBtn");
+		Assert.Equal(1, PlayerPrefs.GetInt("Dino2Unlocked"));
+		Assert.Equal(5001, PlayerPrefs.GetInt("totalscore"));
+		Assert.Equal("Croc2", SelectMe.SelectedCroc);
+
+		Open(20000);
+		Step(2);
+		Example.Tap("ContinueBtn");
+		Assert.Equal("SelectMe", Engine.ActiveScene);
+		Assert.Equal(0, PlayerPrefs.GetInt("Dino2Unlocked"));
+		Assert.Equal(20000, PlayerPrefs.GetInt("totalscore"));
+	}
+
+	[Fact]
+	public void SelectWithTooFewCoinsOpensTheStoreAndItsBackButtonClosesIt () {
+		SelectMe screen = Open(100);
+		Step(2);
+		Vector3 resting = screen.HomeStore.transform.position;
+		Assert.Equal("HomeStore is off the screen", Example.Tap("HomeStore"));
+		Example.Tap("Select");
+		Assert.True(screen.NotEnoufghCoins.gameObject.activeInHierarchy);
+		Engine.Run(1);
+		Assert.False(screen.NotEnoufghCoins.gameObject.activeInHierarchy);
+		Engine.Run(2);
+		Assert.Equal(new Vector3(0.05f, 0.8f, 0), screen.HomeStore.transform.position);
+		Assert.Equal(new Vector3(0.1f, 0.3f, 0), screen.NoAdds.transform.position);
+		Assert.Equal(new Vector3(1.5f, 0.82f, 0), screen.NextButton.transform.position);
+		Assert.Equal(new Vector3(0.04f, -1.82f, 0), screen.ContinueBtn.transform.position);
+		Assert.Null(Example.Tap("HomeStore"));
+		Engine.Run(2);
+		Assert.Equal(resting, screen.HomeStore.transform.position);
+		Assert.Equal(new Vector3(0.1f, -0.7f, 0), screen.NoAdds.transform.position);
 	}
 
 	[Fact]
