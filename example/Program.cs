@@ -91,13 +91,13 @@ public static class Example {
 		foreach (GameObject made in Engine.Objects) {
 			GUITexture texture = made.GetComponent<GUITexture>();
 			GUIText text = made.GetComponent<GUIText>();
-			Vector3 p = made.transform.position;
 			if (texture != null) {
 				Rect r = texture.GetScreenRect();
 				Console.WriteLine($"{made.name} {(texture.isActiveAndEnabled ? "shown" : "hidden")} at {r.x:0.#},{r.y:0.#} size {r.width:0.#}x{r.height:0.#}");
 			} else if (text != null) {
 				Console.WriteLine($"coins {text.text} font size {text.fontSize}");
 			} else if (made.GetComponent<Animation>() != null) {
+				Vector3 p = made.transform.position;
 				Console.WriteLine($"{made.name} at {p.x:0.##},{p.y:0.##},{p.z:0.##}");
 			}
 		}
