@@ -52,6 +52,7 @@ public class SelectMe : MonoBehaviour {
 	private Vector2 Buy1PrePos;
 	private Vector2 Buy2PrePos;
 	private Vector2 Buy3PrePos;
+	private Vector2 BackPrePos,PrevButtonPrePos,NextButtonPrePos,SelectPrePos,ContinueBtnPrePos;
 	float buildTexPageWidth = 1280; 
 	float buildTexPageHeight = 800;
 	public GUITexture SelectDino;
@@ -77,8 +78,8 @@ public class SelectMe : MonoBehaviour {
 		GuiTextureSizer(Buy2,183,82);
 		GuiTextureSizer(Buy3,183,82);
 		GuiTextureSizer(SelectDino,1280,56);
-		// The store's resting positions are read after sizing. Closing the store returns the
-		// panels to these values.
+		// The store's resting positions are read after sizing, with the navigation buttons' places.
+		// Closing the store returns the panels and the buttons to these values.
 		HomeStorePrePos = HomeStore.transform.position;
 		NoAddsPrePos = NoAdds.transform.position;
 		UnlockCnLPrePos = UnlockCnL.transform.position;
@@ -87,6 +88,11 @@ public class SelectMe : MonoBehaviour {
 		Buy1PrePos = Buy1.transform.position;
 		Buy2PrePos = Buy2.transform.position;
 		Buy3PrePos = Buy3.transform.position;
+		BackPrePos = Back.transform.position;
+		PrevButtonPrePos = PrevButton.transform.position;
+		NextButtonPrePos = NextButton.transform.position;
+		SelectPrePos = Select.transform.position;
+		ContinueBtnPrePos = ContinueBtn.transform.position;
 		// Next and Prev each have their own enable flag. A click clears the flag, and ResetNext or
 		// ResetPrev sets it again after two seconds, so a new step can't start while a move is
 		// still animating.
@@ -158,7 +164,7 @@ public class SelectMe : MonoBehaviour {
 			}
 			// The index goes up first, because MoveDino picks which creatures to move from the new
 			// value.
-			if (NextButton.GetScreenRect().Contains(Input.mousePosition) && NextActive) {
+			if (NextButton.GetScreenRect().Contains(Input.mousePosition) && NextActive && CurrentnIndex < 5) {
 				print("nextbtn");
 				AudioSource.PlayClipAtPoint(Resources.Load("Button") as AudioClip,GameObject.FindWithTag("MainCamera").transform.position);
 				CurrentnIndex++;
@@ -175,7 +181,7 @@ public class SelectMe : MonoBehaviour {
 				// countBit goes back to zero 0.45 seconds after a step.
 				Invoke("InvokeBitcount",0.45f);
 			}
-			if (PrevButton.GetScreenRect().Contains(Input.mousePosition) && PrevActive) {
+			if (PrevButton.GetScreenRect().Contains(Input.mousePosition) && PrevActive && CurrentnIndex > 1) {
 				AudioSource.PlayClipAtPoint(Resources.Load("Button") as AudioClip,GameObject.FindWithTag("MainCamera").transform.position);
 				CurrentnIndex--;
 				Debug.Log("current index in prev button"+CurrentnIndex);
@@ -284,7 +290,8 @@ public class SelectMe : MonoBehaviour {
 					StartCoroutine(DestroyTheText());
 				}
 			}
-			// Returns every store panel to the position captured in Start, which closes the store.
+			// Returns every store panel and navigation button to the position captured in Start, which
+			// closes the store.
 			if(HomeStore.GetScreenRect().Contains(Input.mousePosition))
 			{
 				Debug.Log("clicked on the store back button");
@@ -296,6 +303,11 @@ public class SelectMe : MonoBehaviour {
 				iTween.MoveTo(Buy1.gameObject, iTween.Hash("x",Buy1PrePos.x,"y",Buy1PrePos.y,"time",1.9,"delay",0.1,"easetype","spring"));
 				iTween.MoveTo(Buy2.gameObject, iTween.Hash("x",Buy2PrePos.x,"y",Buy2PrePos.y,"time",1.9,"delay",0.1,"easetype","spring"));
 				iTween.MoveTo(Buy3.gameObject, iTween.Hash("x",Buy3PrePos.x,"y",Buy3PrePos.y,"time",1.9,"delay",0.1,"easetype","spring"));
+				iTween.MoveTo(Back.gameObject, iTween.Hash("x",BackPrePos.x,"y",BackPrePos.y,"time",0.2,"delay",0.1,"easetype","spring"));
+				iTween.MoveTo(PrevButton.gameObject, iTween.Hash("x",PrevButtonPrePos.x,"y",PrevButtonPrePos.y,"time",0.2,"delay",0.1,"easetype","spring"));
+				iTween.MoveTo(NextButton.gameObject, iTween.Hash("x",NextButtonPrePos.x,"y",NextButtonPrePos.y,"time",0.2,"delay",0.1,"easetype","spring"));
+				iTween.MoveTo(Select.gameObject, iTween.Hash("x",SelectPrePos.x,"y",SelectPrePos.y,"time",0.2,"delay",0.1,"easetype","spring"));
+				iTween.MoveTo(ContinueBtn.gameObject, iTween.Hash("x",ContinueBtnPrePos.x,"y",ContinueBtnPrePos.y,"time",0.2,"delay",0.1,"easetype","spring"));
 			}
 			
 		}

@@ -49,6 +49,11 @@ public class SelectMeTests {
 		Step(1);
 		Assert.Equal(screen.dino2pos, screen.dino2.transform.position);
 		Assert.Equal(screen.dino1outpos, screen.dino1.transform.position);
+		// Next stops at the last creature, so one Prev brings the fourth back.
+		Step(4);
+		Example.Tap("PrevButton");
+		Engine.Run(3.5);
+		Assert.Equal(screen.dinopos4, screen.dino4.transform.position);
 	}
 
 	[Fact]
@@ -60,6 +65,10 @@ public class SelectMeTests {
 		Engine.Run(3.5);
 		Assert.Equal(screen.dino1pos, screen.dino1.transform.position);
 		Assert.Equal(screen.dino2outpos, screen.dino2.transform.position);
+		// Prev stops at the first creature, so the next Next brings the second.
+		Example.Tap("PrevButton");
+		Step(1);
+		Assert.Equal(screen.dino2pos, screen.dino2.transform.position);
 	}
 
 	[Fact]
@@ -102,6 +111,8 @@ public class SelectMeTests {
 		SelectMe screen = Open(100);
 		Step(2);
 		Vector3 resting = screen.HomeStore.transform.position;
+		GUITexture[] buttons = { screen.Back, screen.PrevButton, screen.NextButton, screen.Select, screen.ContinueBtn };
+		Vector3[] places = System.Array.ConvertAll(buttons, button => button.transform.position);
 		Assert.Equal("HomeStore is off the screen", Example.Tap("HomeStore"));
 		Example.Tap("Select");
 		Assert.True(screen.NotEnoufghCoins.gameObject.activeInHierarchy);
@@ -116,6 +127,7 @@ public class SelectMeTests {
 		Engine.Run(2);
 		Assert.Equal(resting, screen.HomeStore.transform.position);
 		Assert.Equal(new Vector3(0.1f, -0.7f, 0), screen.NoAdds.transform.position);
+		Assert.Equal(places, System.Array.ConvertAll(buttons, button => button.transform.position));
 	}
 
 	[Fact]
